@@ -1,0 +1,1 @@
+<%@ Application Inherits="global_asax" Language="C#" %>
