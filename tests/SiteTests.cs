@@ -1,4 +1,5 @@
-// Talks HTTP to the site that ./site.sh test started on the seeded data (src/App_Data/tickets.sql).
+// Talks HTTP to the site that ./site.sh test started on the seeded data (src/App_Data/tickets.sql), and reads its table with mysql.
+using System.Diagnostics;
 using System.Net;
 using System.Text.Json;
 using Xunit;
@@ -142,5 +143,9 @@ public class SiteTests
         Assert.Contains("Your password has been changed.", await changed.Content.ReadAsStringAsync());
         Assert.EndsWith("/Home/Login", (await SignIn("kiran", "kiran123")).Response.RequestMessage!.RequestUri!.AbsolutePath);
         Assert.EndsWith(Dashboard, (await SignIn("kiran", "kiran456")).Response.RequestMessage!.RequestUri!.AbsolutePath);
+        var mysql = new ProcessStartInfo("mysql") { ArgumentList = { "-N", "-e", "SELECT password FROM helpdesk.users WHERE user_name = 'kiran'" }, RedirectStandardOutput = true };
+        var stored = Process.Start(mysql)!.StandardOutput.ReadToEnd().Trim();
+        Assert.NotEmpty(stored);
+        Assert.DoesNotContain("kiran456", stored);
     }
 }

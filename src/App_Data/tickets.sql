@@ -27,7 +27,12 @@ CREATE TABLE tickets (
 
 INSERT INTO statuses VALUES (1, 'New'), (2, 'Open'), (3, 'Pending'), (4, 'Solved');
 INSERT INTO ticket_groups VALUES (1, 'Support'), (2, 'Billing');
-INSERT INTO users VALUES (1, 'asha', 'asha123', 1), (2, 'ravi', 'ravi123', 1), (3, 'meena', 'meena123', 2), (4, 'kiran', 'kiran123', 2);
+-- Passwords are kept as Crypto.HashPassword hashes (PBKDF2); the seed's are asha123, ravi123, meena123 and kiran123.
+INSERT INTO users VALUES
+    (1, 'asha', 'ADLH5AIWXQ0LBUolV1jjDKOwCVexqK1NK7uMqRfHL5JmgRCmckvAsgYuthcsIABC1g==', 1),
+    (2, 'ravi', 'ACSyOd9/W/i6eTWgP9n2i9x77Fp664V+lJW0hJS/LYXexxc0NbZe9BvteyjEEnxAYQ==', 1),
+    (3, 'meena', 'AKLMLFs7xhj894XIVd/rglST7Fy960IgM31/VWbTWaYF8qUwcveGqXmnzjl0A9SqTA==', 2),
+    (4, 'kiran', 'AM1odhNXog1pxWOI17y6QkQ/+UQKmqteDQ8k2SP0dHoqr2ZGaOHN+oeq7Tf9QCXyIg==', 2);
 INSERT INTO tickets (subject, brand_name, requester, requested, group_id, assignee_id, priority, last_status) VALUES
     ('Login fails on the app', 'Paytm', 'Rahul', NOW(), 1, 1, 'H', 1),
     ('Refund not received', 'Paytm Mall', 'Sneha', NOW() - INTERVAL 2 DAY, 2, 3, 'M', 1),

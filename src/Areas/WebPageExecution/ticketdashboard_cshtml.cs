@@ -661,14 +661,14 @@ WriteLiteral("\', { days : days,filtertype:filtertype },\r\n                   f
             #line hidden
 WriteLiteral("\" + \"</span> - \" + filtertype + \" Tickets\" + \"\");\r\n                    $(\".ticke" +
 "t_count\").html(json.length + \" Tickets\");\r\n\r\n                   \r\n                 " +
-"   binddata(json);\r\n\r\n                });\r\n\r\n        }\r\n\r\n\r\n        function binddata" +
+"   binddata(json);\r\n\r\n                });\r\n\r\n        }\r\n\r\n\r\n        function htmlencode(text) {\r\n            return $(\"<div>\").text(String(text)).html().replace(/'/g, \"&#39;\");\r\n        }\r\n\r\n        function binddata" +
 "(json) {\r\n            \r\n            var table = \"<table id=\'tblAllTickets\' class=\'table" +
 " thead_row nowrap\' style=\'width:100%\'> <thead><tr><th></th><th></th><th>ID</th><th>Subje" +
 "ct</th><th>Brand</th><th>Requester</th><th>Requested</th><th>Group</th><th>Assignee</th><" +
 "th>Aging</th></tr></thead><tbody>\";\r\n            for (var i = 0; i < json.length; i++) " +
 "{\r\n\r\n                var row = \"\";\r\n                row = \"<tr onclick=\'viewticket(thi" +
-"s);\' ticket=\'\" + json[i].ticket_id + \"\' requester=\'\" + json[i].Requester + \"\' assignee=\'" +
-"\" + json[i].Assignee + \"\'>\";\r\n\r\n                //var last_status = \"\";\r\n              " +
+"s);\' ticket=\'\" + json[i].ticket_id + \"\' requester=\'\" + htmlencode(json[i].Requester) + \"\' assignee=\'" +
+"\" + htmlencode(json[i].Assignee) + \"\'>\";\r\n\r\n                //var last_status = \"\";\r\n              " +
 "  //if (json[i].last_status == \"2\") {\r\n                //    last_status = \'<span clas" +
 "s=\"ticket_type open\">O</span>\';\r\n                //}\r\n                //else if (json" +
 "[i].last_status == \"3\") {\r\n                //    last_status = \'<span class=\"ticket_typ" +
@@ -681,10 +681,10 @@ WriteLiteral("\" + \"</span> - \" + filtertype + \" Tickets\" + \"\");\r\n      
 "[i].TPriority + \"</span></td>\";\r\n                }\r\n                row += \"<td><span class" +
 "=\'ticket_type open\'>\" + json[i].Status + \"</span></td>\";\r\n                row += \"<td Sear" +
 "chable=\'1\'>#\" + json[i].ticket_id + \"</td>\";\r\n                row += \"<td Searchable=\'" +
-"1\'>\" + json[i].subject + \"</td>\";\r\n                row += \"<td Searchable=\'1\'>\" + json[i]" +
-".brand_name + \"</td>\";\r\n                row += \"<td>\" + json[i].Requester + \"</td>\";\r\n    " +
+"1\'>\" + htmlencode(json[i].subject) + \"</td>\";\r\n                row += \"<td Searchable=\'1\'>\" + htmlencode(json[i]" +
+".brand_name) + \"</td>\";\r\n                row += \"<td>\" + htmlencode(json[i].Requester) + \"</td>\";\r\n    " +
 "            row += \"<td>\" + json[i].Requested + \"</td>\";\r\n                row += \"<td>\" + " +
-"json[i].Group + \"</td>\";\r\n                row += \"<td>\" + json[i].Assignee + \"</td>\";\r\n  " +
+"json[i].Group + \"</td>\";\r\n                row += \"<td>\" + htmlencode(json[i].Assignee) + \"</td>\";\r\n  " +
 "              row += \"<td>\" + json[i].Aging + \"</td>\";\r\n                row += \"</tr>\";\r\n" +
 "                table += row;\r\n\r\n            }\r\n\r\n            table += \"</tbody>\";\r\n   " +
 "         table += \"</table>\";\r\n            $(\"#divdata\").html(table);\r\n            //$(" +
